@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Data;
+using GridViewColumn = Telerik.Windows.Controls.GridViewColumn;
 
 namespace solbeBex.Client.Presentation.TelerikSupport.Controls
 {
@@ -26,6 +27,7 @@ namespace solbeBex.Client.Presentation.TelerikSupport.Controls
         public jDateFilteringControl()
         {
             InitializeComponent();
+            nullableBox.NullIt += nullale_It;
         }
 
 

@@ -3,6 +3,7 @@ using System.Windows.Controls;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Data;
+using GridViewColumn = Telerik.Windows.Controls.GridViewColumn;
 using System.Windows.Threading;
 using System;
 

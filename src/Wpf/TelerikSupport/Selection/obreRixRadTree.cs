@@ -13,6 +13,16 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Selection
     /// </summary>
     public class obreRixRadTree : RadTreeView, ISelectableGrid
     {
+        #region Singleton
+
+        public obreRixRadTree()
+        {
+            base.SelectionChanged += onSelectionChanged;
+            ItemDoubleClick += onDoubleClick;
+        }
+
+        #endregion
+
         public object[] GetSelectedRows()
         {
             return SelectedItems.ToArray();
