@@ -14,6 +14,17 @@ namespace Telerik.Windows.Controls.GridView
         public static readonly RoutedEvent CellDoubleClickEvent = EventManager.RegisterRoutedEvent(
             "CellDoubleClick", RoutingStrategy.Bubble, typeof(EventHandler<RadRoutedEventArgs>), typeof(GridViewCellBase));
 
+        static GridViewCellBase()
+        {
+            // A border draws the Background, which shows the selection and takes clicks.
+            var border = new FrameworkElementFactory(typeof(Border));
+            border.SetValue(Border.BackgroundProperty, new TemplateBindingExtension(BackgroundProperty));
+            border.AppendChild(new FrameworkElementFactory(typeof(ContentPresenter)));
+            DefaultStyleKeyProperty.OverrideMetadata(typeof(GridViewCellBase), new FrameworkPropertyMetadata(typeof(GridViewCellBase)));
+            TemplateProperty.OverrideMetadata(typeof(GridViewCellBase),
+                                              new FrameworkPropertyMetadata(new ControlTemplate(typeof(GridViewCellBase)) { VisualTree = border }));
+        }
+
         protected override void OnMouseDoubleClick(MouseButtonEventArgs e)
         {
             base.OnMouseDoubleClick(e);

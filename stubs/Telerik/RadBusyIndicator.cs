@@ -30,6 +30,7 @@ namespace Telerik.Windows.Controls
                     Converter = new BooleanToVisibilityConverter()
                 });
             root.AppendChild(busy);
+            DefaultStyleKeyProperty.OverrideMetadata(typeof(RadBusyIndicator), new FrameworkPropertyMetadata(typeof(RadBusyIndicator)));
             TemplateProperty.OverrideMetadata(typeof(RadBusyIndicator),
                                               new FrameworkPropertyMetadata(new ControlTemplate(typeof(RadBusyIndicator)) { VisualTree = root }));
         }

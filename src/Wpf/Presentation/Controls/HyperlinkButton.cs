@@ -26,6 +26,8 @@ namespace solbeBex.Client.Presentation.Controls
 
         static HyperlinkButton()
         {
+            // Its own style key keeps the button theme's template from replacing the link's.
+            DefaultStyleKeyProperty.OverrideMetadata(typeof(HyperlinkButton), new FrameworkPropertyMetadata(typeof(HyperlinkButton)));
             TemplateProperty.OverrideMetadata(typeof(HyperlinkButton), new FrameworkPropertyMetadata(
                 new ControlTemplate(typeof(HyperlinkButton)) { VisualTree = new FrameworkElementFactory(typeof(ContentPresenter)) }));
         }
