@@ -87,7 +87,7 @@ namespace Telerik.Windows.Controls
             _panel.RowDefinitions.Clear();
             _panel.ColumnDefinitions.Clear();
             _cells.Clear();
-            var rows = ItemsSource == null ? new List<object>() : ItemsSource.Cast<object>().Where(IsShown).ToList();
+            var rows = ItemsSource == null ? new List<object>() : ItemsSource.Cast<object>().Where(RowFilter()).ToList();
             for (var r = 0; r <= rows.Count; r++) _panel.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
             for (var c = 0; c < columns.Count; c++)
             {
@@ -113,10 +113,25 @@ namespace Telerik.Windows.Controls
             if (!_panel.Children.Contains(element)) _panel.Children.Add(element);
         }
 
-        private bool IsShown(object item)
+        /// <summary>
+        /// All of the grid's filters joined with And, compiled once per row type.
+        /// </summary>
+        private Func<object, bool> RowFilter()
         {
-            var parameter = Expression.Parameter(item.GetType(), "item");
-            return FilterDescriptors.All(d => (bool)Expression.Lambda(d.CreateFilterExpression(parameter), parameter).Compile().DynamicInvoke(item));
+            var all = new CompositeFilterDescriptor();
+            foreach (var descriptor in FilterDescriptors) all.FilterDescriptors.Add(descriptor);
+            var compiled = new Dictionary<Type, Delegate>();
+            return item =>
+                {
+                    Delegate filter;
+                    if (!compiled.TryGetValue(item.GetType(), out filter))
+                    {
+                        var parameter = Expression.Parameter(item.GetType(), "item");
+                        filter = Expression.Lambda(all.CreateFilterExpression(parameter), parameter).Compile();
+                        compiled[item.GetType()] = filter;
+                    }
+                    return (bool)filter.DynamicInvoke(item);
+                };
         }
 
         /// <summary>
