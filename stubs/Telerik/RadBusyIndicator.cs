@@ -49,14 +49,18 @@ namespace Telerik.Windows.Controls
 
         private static void OnIsBusyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            var content = ((RadBusyIndicator)d).Content as UIElement;
-            if (content != null) content.IsEnabled = !(bool)e.NewValue;
+            ((RadBusyIndicator)d).EnableContent();
         }
 
         protected override void OnContentChanged(object oldContent, object newContent)
         {
             base.OnContentChanged(oldContent, newContent);
-            var content = newContent as UIElement;
+            EnableContent();
+        }
+
+        private void EnableContent()
+        {
+            var content = Content as UIElement;
             if (content != null) content.IsEnabled = !IsBusy;
         }
     }
