@@ -27,7 +27,7 @@ namespace solbeBex.Client.Presentation.TelerikSupport.Controls
         public jDateFilteringControl()
         {
             InitializeComponent();
-            nullableBox.NullIt += nullale_It;
+            nullableBox.NullIt += nullableBox_NullIt;
         }
 
 
@@ -100,7 +100,7 @@ namespace solbeBex.Client.Presentation.TelerikSupport.Controls
         /// <summary>
         /// Clearing the picker raises date_Changed, which then removes the filter.
         /// </summary>
-        private void nullale_It(object sender, EventArgs e)
+        private void nullableBox_NullIt(object sender, EventArgs e)
         {
             datePicker.SelectedValue = null;
         }

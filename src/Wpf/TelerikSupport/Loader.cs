@@ -16,14 +16,14 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport
         /// </summary>
         public static void InitializejBinding()
         {
-            JBindingBase.ProvideDefaultProperty += (sender, args2) =>
+            JBindingBase.ProvideDefaultProperty += (sender, args) =>
             {
-                var control = args2.Parameter1;
-                if (control is RadMaskedTextBox) args2.Parameter2 = "Value";
-                if (control is RadDateTimePicker) args2.Parameter2 = "SelectedValue";
-                if (control is RadDatePicker) args2.Parameter2 = "SelectedDate";
-                if (control is RadTimePicker) args2.Parameter2 = "SelectedTime";
-                if (control is RadComboBox) args2.Parameter2 = "SelectedValue";
+                var control = args.Parameter1;
+                if (control is RadMaskedTextBox) args.Parameter2 = "Value";
+                if (control is RadDateTimePicker) args.Parameter2 = "SelectedValue";
+                if (control is RadDatePicker) args.Parameter2 = "SelectedDate";
+                if (control is RadTimePicker) args.Parameter2 = "SelectedTime";
+                if (control is RadComboBox) args.Parameter2 = "SelectedValue";
             };
         }
 

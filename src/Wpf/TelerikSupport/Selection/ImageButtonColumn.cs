@@ -76,8 +76,8 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Selection
         {
            // The cast assumes the sender is the FrameworkElement button built in
            // CreateCellElement.
-           FrameworkElement CurrentImagebutton = (FrameworkElement)sender;
-            InvokeClick(CurrentImagebutton.DataContext);
+           FrameworkElement imageButton = (FrameworkElement)sender;
+            InvokeClick(imageButton.DataContext);
         }
 
         /// <summary>

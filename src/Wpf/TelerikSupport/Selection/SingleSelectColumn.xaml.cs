@@ -35,10 +35,10 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Selection
         /// </summary>
         private void column_Clicked(object sender, RoutedEventArgs e)
         {
-            var Radiobutton = sender as RadioButton;
-            if (Radiobutton != null)
+            var radioButton = sender as RadioButton;
+            if (radioButton != null)
             {
-                InvokeRowSelected(Radiobutton.DataContext);
+                InvokeRowSelected(radioButton.DataContext);
             }
         }
 

@@ -119,9 +119,9 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Selection
 
         public void InvokeGoDetailsClick( RowSelectedEventArgs e)
         {
-            EventHandler<RowSelectedEventArgs> EventHandler = GoDetailsClick;
-            if (EventHandler != null)
-                EventHandler(this, e);
+            EventHandler<RowSelectedEventArgs> handler = GoDetailsClick;
+            if (handler != null)
+                handler(this, e);
         }
 
         public bool IsGoDetailsVisible
