@@ -70,16 +70,14 @@ namespace solbeBex.Client.Presentation.TelerikSupport.Controls
             if (_caseSensitive)
             //case sensitive
             {
-                var call = Expression.Call(propertyAccess, method, searchString);
-                return (call);
+                return Expression.Call(propertyAccess, method, searchString);
             }
 
-            MethodInfo toLowerMethod = typeof(string).GetMethod("ToLower", new Type[0]);
+            MethodInfo toLowerMethod = typeof(string).GetMethod("ToLower", Type.EmptyTypes);
             // A null property value makes ToLower or Contains throw when the filter runs.
             var getLowerString = Expression.Call(propertyAccess, toLowerMethod);
-            var containsCall = Expression.Call(getLowerString, method, searchString);
 
-            return (containsCall);
+            return Expression.Call(getLowerString, method, searchString);
         }
 
         protected override Expression CreateFilterExpression(ParameterExpression parameterExpression)

@@ -1,5 +1,3 @@
-using System.Windows.Threading;
-
 namespace solbeBex.Client.Presentation.TelerikSupport.Controls
 {
     /// <summary>

@@ -78,12 +78,12 @@ namespace solbeBex.Client.Presentation.TelerikSupport.Controls
             {
                 this.timer.Stop();
                 // Detaching the handler keeps the discarded timer from firing a late filter.
-                this.timer.Tick -= new EventHandler(this.timer_Tick);
+                this.timer.Tick -= this.timer_Tick;
                 this.timer = null;
             }
             this.timer = new DispatcherTimer();
             this.timer.Interval = TimeSpan.FromSeconds(1);
-            this.timer.Tick += new EventHandler(this.timer_Tick);
+            this.timer.Tick += this.timer_Tick;
             this.timer.Start();
             // Restarting the storyboard shows a fresh wait for each keystroke.
             this.PreSearchAnimation.Stop();

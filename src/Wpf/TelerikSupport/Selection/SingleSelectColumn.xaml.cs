@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using solbeBex.Client.Presentation.BaseControl.Selection;
 using RadioButton = System.Windows.Controls.RadioButton;
-using UserControl = System.Windows.Controls.UserControl;
 
 namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Selection
 {

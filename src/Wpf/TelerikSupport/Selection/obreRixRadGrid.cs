@@ -90,7 +90,7 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Selection
         {
             if (GoDetailsOrSelectOnDoubleClick)
             {
-                var cell = (e.OriginalSource) as GridViewCellBase;
+                var cell = e.OriginalSource as GridViewCellBase;
 
                 if (cell != null && cell.DataContext != null)
                 {
