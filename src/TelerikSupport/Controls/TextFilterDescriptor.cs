@@ -19,7 +19,7 @@ namespace solbeBex.Client.Presentation.TelerikSupport.Controls
         #region Singleton
 
         /// <summary>
-        /// Initializes a new instance of the <see cref="TextFilterDescriptor":> class.
+        /// Initializes a new instance of the <see cref="TextFilterDescriptor"/> class.
         /// </summary>
         /// <param name="path">The path.</param>
         /// <param name="parameter">The parameter.</param>

@@ -10,7 +10,7 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Controls
          #region Singleton
 
         /// <summary>
-        /// Initializes a new instance of the <see cref="obreRixTextBox":> class.
+        /// Initializes a new instance of the <see cref="obreRixTextBox"/> class.
         /// </summary>
         public obreRixTextBox()
         {

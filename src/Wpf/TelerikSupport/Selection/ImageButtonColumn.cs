@@ -15,7 +15,7 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Selection
          #region Singleton
 
         /// <summary>
-        /// Initializes a new instance of the <see cref="ImageButtonColumn":> class.
+        /// Initializes a new instance of the <see cref="ImageButtonColumn"/> class.
         /// </summary>
         public ImageButtonColumn()
         {
